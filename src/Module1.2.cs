@@ -8,20 +8,12 @@ using std;
 internal partial class Module1
 {
 	/// <summary>
-	/// ThisCall passes p0 to the native member function as its this pointer.
-	/// </summary>
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern int InitBaseDialog(CDialog* p0);
-
-	/// <summary>
 	/// Always reports 1, whatever the base setup returns; Ttest1 keeps the pointer that bkk
 	/// returns.
 	/// </summary>
 	internal unsafe static int SetupDialog(Tparameter* dialog)
 	{
-		Module1.InitBaseDialog((CDialog*)dialog);
+		Module1.BaseInitDialog((CDialog*)dialog);
 		Module1.Ttest1 = (CLabSpecDlg*)Module1.bkk((CWnd*)dialog);
 		int result = 1;
 		return result;

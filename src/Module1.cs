@@ -1,5 +1,7 @@
 using System;
 using System.Security;
+using ATL;
+using std;
 
 partial class Module1 {
     internal static unsafe NativeValue* GetIteratorBase(NativeValue** _It) {
@@ -335,9 +337,9 @@ partial class Module1 {
     }
     internal static unsafe _cell** FillCellsReturnEnd(std.CellVector* _this, _cell** _Ptr, uint _Count, _cell** _Val) {
         // Constructs _Count copies in raw storage, then returns the end of the filled block. For
-        // example, 5 pointers from byte 0 end at byte 20.
+        // example, 5 pointers from byte 0 end at byte 5 * sizeof(_cell*).
         UninitializedFillCells(_Ptr, _Count, _Val, (PairAssigner*)(&_this->_Alval));
-        _cell** _Result = (_cell**)((nint)(_Ptr) + _Count * 4u);
+        _cell** _Result = (_cell**)((nint)(_Ptr) + _Count * (uint)sizeof(_cell*));
         return _Result;
     }
     internal static unsafe std.PointIterator* BeginPointIterator(std.PointVector* _this, std.PointIterator* _Where) {
@@ -351,10 +353,10 @@ partial class Module1 {
         return _Result;
     }
     internal static unsafe _point** FillPointsReturnEnd(std.PointVector* _this, _point** _Ptr, uint _Count, _point** _Val) {
-        // Same as FillCellsReturnEnd for point pointers: the returned end is _Ptr + _Count * 4
-        // bytes.
+        // Same as FillCellsReturnEnd for point pointers: the returned end is _Ptr + _Count *
+        // sizeof(_point*) bytes.
         UninitializedFillPoints(_Ptr, _Count, _Val, (RangeAssigner*)(&_this->_Alval));
-        _point** _Result = (_point**)((nint)(_Ptr) + _Count * 4u);
+        _point** _Result = (_point**)((nint)(_Ptr) + _Count * (uint)sizeof(_point*));
         return _Result;
     }
     internal static unsafe std.MutableCellIterator* AdvanceCellIterator(std.MutableCellIterator* _this) {
@@ -384,17 +386,17 @@ partial class Module1 {
         if ((nuint)(_this->_Myptr) >= (nuint)(_Owner->_Mylast)) {
             _invalid_parameter_noinfo();
         }
-        _this->_Myptr = (_cell**)((nint)(_this->_Myptr) + 4);
+        _this->_Myptr = (_cell**)((nint)(_this->_Myptr) + sizeof(_cell*));
         std.CellIterator* _Result = _this;
         return _Result;
     }
     internal static unsafe int CellIteratorDistance(std.CellIterator* _this, std.CellIterator* _Right) {
         // A distance is only taken between iterators of the same container. The result is in
-        // elements, for example 8 bytes apart gives 2.
+        // elements, for example 2 * sizeof(_cell*) bytes apart gives 2.
         if (!IteratorHasContainer((std._Iterator_base_aux*)_this) || !IteratorsShareContainer((std._Iterator_base_aux*)_this, (std._Iterator_base_aux*)_Right)) {
             _invalid_parameter_noinfo();
         }
-        int _Result = (int)(((nint)(_this->_Myptr) - (nint)(_Right->_Myptr)) >> 2);
+        int _Result = (int)(((nint)(_this->_Myptr) - (nint)(_Right->_Myptr)) / sizeof(_cell*));
         return _Result;
     }
     internal static unsafe int PointIteratorDistance(std.PointIterator* _this, std.PointIterator* _Right) {
@@ -402,7 +404,7 @@ partial class Module1 {
         if (!IteratorHasContainer((std._Iterator_base_aux*)_this) || !IteratorsShareContainer((std._Iterator_base_aux*)_this, (std._Iterator_base_aux*)_Right)) {
             _invalid_parameter_noinfo();
         }
-        int _Result = (int)(((nint)(_this->_Myptr) - (nint)(_Right->_Myptr)) >> 2);
+        int _Result = (int)(((nint)(_this->_Myptr) - (nint)(_Right->_Myptr)) / sizeof(_point*));
         return _Result;
     }
     internal static unsafe std.MutableCellIterator* OffsetCellIteratorRef(std.MutableCellIterator* _this, int _Off) {
@@ -415,9 +417,9 @@ partial class Module1 {
             _invalid_parameter_noinfo();
         }
         std.CellVector* _Owner = (std.CellVector*)(GetIteratorContainer((std._Iterator_base_aux*)_this));
-        nint _Target = (nint)(_this->_Myptr) + _Off * 4;
+        nint _Target = (nint)(_this->_Myptr) + _Off * sizeof(_cell*);
         // The target may equal _Mylast (one past the last element) but not go beyond it or below
-        // _Myfirst. _Off counts elements, so the byte offset is _Off * 4.
+        // _Myfirst. _Off counts elements, so the byte offset is _Off * sizeof(_cell*).
         if ((nuint)(_Target) > (nuint)(_Owner->_Mylast) || (nuint)(_Target) < (nuint)(_Owner->_Myfirst)) {
             _invalid_parameter_noinfo();
         }
@@ -564,12 +566,12 @@ partial class Module1 {
     }
     internal static unsafe void FillCellsCounted(_cell** _First, uint _Count, _cell** _Val, std._Range_checked_iterator_tag __unnamed003) {
         // A zero count writes nothing. The same *_Val is copied into every slot.
-        for (; 0u < _Count; --_Count, ((_First) = (_cell**)((nint)(_First) + 4))) {
+        for (; 0u < _Count; --_Count, (_First) = (_cell**)((nint)(_First) + sizeof(_cell*))) {
             *(_First) = *(_Val);
         }
     }
     internal static unsafe void FillPointsCounted(_point** _First, uint _Count, _point** _Val, std._Range_checked_iterator_tag __unnamed003) {
-        for (; 0u < _Count; --_Count, ((_First) = (_point**)((nint)(_First) + 4))) {
+        for (; 0u < _Count; --_Count, (_First) = (_point**)((nint)(_First) + sizeof(_point*))) {
             *(_First) = *(_Val);
         }
     }

@@ -17,13 +17,13 @@ namespace ATL
 		[SpecialName]
 		public unsafe static void Assign(NativeValue* target, NativeValue* source)
 		{
-			Module1.crq(target, source);
+			Module1.AssignRecord(target, source);
 		}
 
 		[SpecialName]
 		public unsafe static void Release(NativeValue* target)
 		{
-			Module1.cyj(target);
+			Module1.ReleaseRecord(target);
 		}
 	}
 }
