@@ -8,7 +8,10 @@ internal partial class Module1
     static readonly Dictionary<int, string> recordTexts = new Dictionary<int, string>();
     static int lastRecord;
 
-    internal static unsafe string RecordText(NativeValue* record) => recordTexts.GetValueOrDefault(*(int*)record, "");
+    internal static unsafe string RecordText(NativeValue* record) {
+        string _Result = recordTexts.GetValueOrDefault(*(int*)record, "");
+        return _Result;
+    }
 
     internal static unsafe void SetRecordText(NativeValue* record, string text) {
         ReleaseRecord(record);

@@ -11,7 +11,10 @@ internal partial class Module1
     internal static unsafe IStream* SHCreateMemStream(byte* pInit, uint cbInit) {
         return (IStream*)NewHandle(new ReadOnlySpan<byte>(pInit, (int)cbInit).ToArray());
     }
-    internal static unsafe byte[] StreamBytes(IStream* stream) => (byte[])handles[(int)stream];
+    internal static unsafe byte[] StreamBytes(IStream* stream) {
+        byte[] _Result = (byte[])handles[(int)stream];
+        return _Result;
+    }
 
     internal static unsafe void ReleaseStream(IStream* stream) {
         handles[(int)stream] = null;

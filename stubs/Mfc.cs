@@ -152,8 +152,14 @@ internal partial class Module1
     internal static unsafe void DestroyObject(CObject* this_) {
         delete(this_);
     }
-    internal static unsafe void* GetSafeHandle(CGdiObject* this_) => this_ != null ? this_->m_hObject : null;
-    internal static unsafe HDC__* GetSafeHdc(CDC* this_) => this_ != null ? this_->m_hDC : null;
+    internal static unsafe void* GetSafeHandle(CGdiObject* this_) {
+        void* _Result = this_ != null ? this_->m_hObject : null;
+        return _Result;
+    }
+    internal static unsafe HDC__* GetSafeHdc(CDC* this_) {
+        HDC__* _Result = this_ != null ? this_->m_hDC : null;
+        return _Result;
+    }
 
     internal static unsafe void DDX_Control(CDataExchange* pDX, int nIDC, CWnd* rControl) {
         // Only the first exchange attaches the control; later ones keep it.
@@ -164,7 +170,10 @@ internal partial class Module1
     internal static unsafe void BaseDataExchange(CWnd* this_, CDataExchange* pDX) {
         // CWnd's own exchange has no controls to exchange.
     }
-    internal static unsafe int BaseInitDialog(CDialog* this_) => 1;
+    internal static unsafe int BaseInitDialog(CDialog* this_) {
+        int _Result = 1;
+        return _Result;
+    }
 
     internal static unsafe CRuntimeClass* GetDialogRuntimeClass() {
         if (dialogClass == null) {
@@ -173,7 +182,10 @@ internal partial class Module1
         }
         return dialogClass;
     }
-    internal static unsafe CRuntimeClass* GetBaseRuntimeClass() => GetDialogRuntimeClass();
+    internal static unsafe CRuntimeClass* GetBaseRuntimeClass() {
+        CRuntimeClass* _Result = GetDialogRuntimeClass();
+        return _Result;
+    }
 
     internal static unsafe AFX_MSGMAP* GetDialogMessageMap() {
         if (dialogMessageMap == null) {
@@ -181,10 +193,22 @@ internal partial class Module1
         }
         return dialogMessageMap;
     }
-    internal static unsafe AFX_MSGMAP* GetScellBaseMessageMap() => GetDialogMessageMap();
-    internal static unsafe AFX_MSGMAP* GetShowInformationBaseMessageMap() => GetDialogMessageMap();
-    internal static unsafe AFX_MSGMAP* GetSPictureBaseMessageMap() => GetDialogMessageMap();
-    internal static unsafe AFX_MSGMAP* GetTparameterBaseMessageMap() => GetDialogMessageMap();
+    internal static unsafe AFX_MSGMAP* GetScellBaseMessageMap() {
+        AFX_MSGMAP* _Result = GetDialogMessageMap();
+        return _Result;
+    }
+    internal static unsafe AFX_MSGMAP* GetShowInformationBaseMessageMap() {
+        AFX_MSGMAP* _Result = GetDialogMessageMap();
+        return _Result;
+    }
+    internal static unsafe AFX_MSGMAP* GetSPictureBaseMessageMap() {
+        AFX_MSGMAP* _Result = GetDialogMessageMap();
+        return _Result;
+    }
+    internal static unsafe AFX_MSGMAP* GetTparameterBaseMessageMap() {
+        AFX_MSGMAP* _Result = GetDialogMessageMap();
+        return _Result;
+    }
 
     internal static unsafe int InsertTabItem(CTabCtrl* this_, uint nMask, int nItem, char* lpszItem, int nImage, nint lParam) {
         TCITEMW item = default(TCITEMW);

@@ -79,9 +79,18 @@ internal partial class Module1
         handles.Add(item);
         return (void*)(handles.Count - 1);
     }
-    internal static unsafe Window Win(HWND__* hWnd) => (Window)handles[(int)hWnd];
-    internal static unsafe DeviceContext Dc(HDC__* hDC) => (DeviceContext)handles[(int)hDC];
-    internal static unsafe HDC__* MakeDC() => (HDC__*)NewHandle(new DeviceContext());
+    internal static unsafe Window Win(HWND__* hWnd) {
+        Window _Result = (Window)handles[(int)hWnd];
+        return _Result;
+    }
+    internal static unsafe DeviceContext Dc(HDC__* hDC) {
+        DeviceContext _Result = (DeviceContext)handles[(int)hDC];
+        return _Result;
+    }
+    internal static unsafe HDC__* MakeDC() {
+        HDC__* _Result = (HDC__*)NewHandle(new DeviceContext());
+        return _Result;
+    }
 
     /// <summary>
     /// Makes a window for owner, under parent (null for none), as creating the CWnd's window would.
@@ -109,8 +118,14 @@ internal partial class Module1
         }
         return (void*)handle;
     }
-    internal static unsafe HMENU__* LoadMenuW(HINSTANCE__* hInstance, char* lpMenuName) => (HMENU__*)LoadResource("menu", hInstance, lpMenuName);
-    internal static unsafe HICON__* LoadIconW(HINSTANCE__* hInstance, char* lpIconName) => (HICON__*)LoadResource("icon", hInstance, lpIconName);
+    internal static unsafe HMENU__* LoadMenuW(HINSTANCE__* hInstance, char* lpMenuName) {
+        HMENU__* _Result = (HMENU__*)LoadResource("menu", hInstance, lpMenuName);
+        return _Result;
+    }
+    internal static unsafe HICON__* LoadIconW(HINSTANCE__* hInstance, char* lpIconName) {
+        HICON__* _Result = (HICON__*)LoadResource("icon", hInstance, lpIconName);
+        return _Result;
+    }
 
     internal static unsafe int SendMessage(HWND__* hWnd, uint Msg, uint wParam, nint lParam) {
         Window w = Win(hWnd);
@@ -184,7 +199,10 @@ internal partial class Module1
         }
         return 1;
     }
-    internal static unsafe int IsIconic(HWND__* hWnd) => Win(hWnd).Iconic ? 1 : 0;
+    internal static unsafe int IsIconic(HWND__* hWnd) {
+        int _Result = Win(hWnd).Iconic ? 1 : 0;
+        return _Result;
+    }
 
     internal static unsafe HMENU__* GetSystemMenu(HWND__* hWnd, int bRevert) {
         // bRevert drops the window's copy of the menu; otherwise the copy is made once and kept.
