@@ -72,28 +72,28 @@ internal partial class Module1
     }
 
     // Whole-object copies behind the assignment operators of _rm_signal and the std assigners.
-    internal static unsafe void bnb(_rm_signal* target, _rm_signal* source) {
+    internal static unsafe void CopySignal(_rm_signal* target, _rm_signal* source) {
         *target = *source;
     }
-    internal static unsafe void bna(_rm_signal* target) {
+    internal static unsafe void ClearSignal(_rm_signal* target) {
         *target = default(_rm_signal);
     }
-    internal static unsafe void bns(PairAssigner* target, PairAssigner* source) {
+    internal static unsafe void CopyAssigner(PairAssigner* target, PairAssigner* source) {
         *target = *source;
     }
-    internal static unsafe void bnt(RangeAssigner* target, RangeAssigner* source) {
+    internal static unsafe void CopyAssigner(RangeAssigner* target, RangeAssigner* source) {
         *target = *source;
     }
-    internal static unsafe void boc(ListAssigner* target, ListAssigner* source) {
+    internal static unsafe void CopyAssigner(ListAssigner* target, ListAssigner* source) {
         *target = *source;
     }
-    internal static unsafe void bon(TupleAssigner* target, TupleAssigner* source) {
+    internal static unsafe void CopyAssigner(TupleAssigner* target, TupleAssigner* source) {
         *target = *source;
     }
-    internal static unsafe void cbv(BufferAssigner* target, BufferAssigner* source) {
+    internal static unsafe void CopyAssigner(BufferAssigner* target, BufferAssigner* source) {
         *target = *source;
     }
-    internal static unsafe void ccg(HashAssigner* target, HashAssigner* source) {
+    internal static unsafe void CopyAssigner(HashAssigner* target, HashAssigner* source) {
         *target = *source;
     }
 }

@@ -11,12 +11,12 @@ internal struct _rm_signal
 	[System.Runtime.CompilerServices.SpecialName]
     public unsafe static void Assign(_rm_signal* target, _rm_signal* source)
     {
-        Module1.bnb(target, source);
+        Module1.CopySignal(target, source);
     }
 
 	[System.Runtime.CompilerServices.SpecialName]
     public unsafe static void Release(_rm_signal* target)
     {
-        Module1.bna(target);
+        Module1.ClearSignal(target);
     }
 }

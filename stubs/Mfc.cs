@@ -132,8 +132,8 @@ internal partial class Module1
         }
         return (CMenu*)menu;
     }
-    internal static unsafe CWnd* bkk(CWnd* this_) {
-        // GetParent: the CWnd of the parent window.
+    internal static unsafe CWnd* GetParent(CWnd* this_) {
+        // The CWnd of the parent window.
         HWND__* hParent = Win(this_->m_hWnd).Parent;
         return hParent != null ? Win(hParent).Owner : null;
     }

@@ -18,7 +18,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void Assign(PairAssigner* target, PairAssigner* source)
 		{
-			Module1.bns(target, source);
+			Module1.CopyAssigner(target, source);
 		}
 	}
 
@@ -30,7 +30,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void Assign(RangeAssigner* target, RangeAssigner* source)
 		{
-			Module1.bnt(target, source);
+			Module1.CopyAssigner(target, source);
 		}
 	}
 
@@ -42,7 +42,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void Assign(ListAssigner* target, ListAssigner* source)
 		{
-			Module1.boc(target, source);
+			Module1.CopyAssigner(target, source);
 		}
 	}
 
@@ -54,7 +54,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void Assign(TupleAssigner* target, TupleAssigner* source)
 		{
-			Module1.bon(target, source);
+			Module1.CopyAssigner(target, source);
 		}
 	}
 
@@ -66,7 +66,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void Assign(BufferAssigner* target, BufferAssigner* source)
 		{
-			Module1.cbv(target, source);
+			Module1.CopyAssigner(target, source);
 		}
 	}
 
@@ -78,7 +78,7 @@ namespace std
 		[SpecialName]
 		public unsafe static void Assign(HashAssigner* target, HashAssigner* source)
 		{
-			Module1.ccg(target, source);
+			Module1.CopyAssigner(target, source);
 		}
 	}
 }
