@@ -7,7 +7,7 @@ partial class Module1 {
     internal static unsafe NativeValue* GetIteratorBase(NativeValue** _It) {
         NativeValue* _Next;
         std._Unchanged_checked_iterator_base_type_tag _Tag = new std._Unchanged_checked_iterator_base_type_tag();
-        _Next = GetIteratorBaseChecked((NativeValue**)_It, _Tag);
+        _Next = GetIteratorBaseChecked(_It, _Tag);
         return _Next;
     }
     internal static unsafe void FillRecordRange(NativeValue* _First, NativeValue* _Last, NativeValue* _Val) {
@@ -49,7 +49,7 @@ partial class Module1 {
         if (_Count > 0u) {
             // memmove_s allows source and destination to overlap, so the range can be shifted
             // within the same buffer.
-            memmove_s((void*)(_Dest), (uint)(_Count * 4u), (void*)(_First), (uint)(_Count * 4u));
+            memmove_s(_Dest, _Count * 4u, _First, _Count * 4u);
         }
         return _Next;
     }
@@ -61,7 +61,7 @@ partial class Module1 {
         uint _Count = (uint)((int)((nint)(_Last) - (nint)(_First)) >> 2);
         _point** _Next = (_point**)((nint)(_Dest) + _Count * 4u);
         if (_Count > 0u) {
-            memmove_s((void*)(_Dest), (uint)(_Count * 4u), (void*)(_First), (uint)(_Count * 4u));
+            memmove_s(_Dest, _Count * 4u, _First, _Count * 4u);
         }
         return _Next;
     }
@@ -73,7 +73,7 @@ partial class Module1 {
         uint _Count = (uint)((int)((nint)(_Last) - (nint)(_First)) >> 2);
         int* _Next = (int*)((nint)(_Dest) + _Count * 4u);
         if (_Count > 0u) {
-            memmove_s((void*)(_Dest), (uint)(_Count * 4u), (void*)(_First), (uint)(_Count * 4u));
+            memmove_s(_Dest, _Count * 4u, _First, _Count * 4u);
         }
         return _Next;
     }
@@ -82,13 +82,13 @@ partial class Module1 {
         // The different-base tag routes to the version that reads _Myptr out of the iterator
         // object.
         std._Different_checked_iterator_base_type_tag _Tag = new std._Different_checked_iterator_base_type_tag();
-        _Base = GetDoubleBase((std.DoubleIterator*)_It, _Tag);
+        _Base = GetDoubleBase(_It, _Tag);
         return _Base;
     }
     internal static unsafe double* CopyDoubleRangeAlloc(double* _First, double* _Last, double* _Dest, BufferAssigner* _Al, std._Undefined_move_tag _Undef, std._Range_checked_iterator_tag _Range) {
         // The destination is raw storage. Elements are constructed through the allocator, not
         // assigned.
-        double* _Next = UninitializedCopyDoubles((double*)_First, (double*)_Last, (double*)_Dest, (BufferAssigner*)_Al);
+        double* _Next = UninitializedCopyDoubles(_First, _Last, _Dest, _Al);
         return _Next;
     }
     internal static unsafe double* GetUncheckedDoubleBase(double** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001) {
@@ -103,14 +103,14 @@ partial class Module1 {
         double* _Next = (double*)((nint)(_Dest) - _Count * 8);
         if (_Count > 0) {
             // One overlap-safe move replaces an element-by-element copy from the back.
-            memmove_s((void*)(_Next), (uint)(_Count * 8), (void*)(_First), (uint)(_Count * 8));
+            memmove_s(_Next, (uint)(_Count * 8), _First, (uint)(_Count * 8));
         }
         return _Next;
     }
     internal static unsafe NativeValue* CopyRecordRangeAlloc(NativeValue* _First, NativeValue* _Last, NativeValue* _Dest, HashAssigner* _Al, std._Undefined_move_tag _Undef, std._Range_checked_iterator_tag _Range) {
         // Records are constructed in raw storage. The returned pointer is one past the last
         // constructed record.
-        NativeValue* _Next = UninitializedCopyRecords((NativeValue*)_First, (NativeValue*)_Last, (NativeValue*)_Dest, (HashAssigner*)_Al);
+        NativeValue* _Next = UninitializedCopyRecords(_First, _Last, _Dest, _Al);
         return _Next;
     }
     internal static unsafe NativeValue* GetIteratorBaseChecked(NativeValue** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001) {
@@ -125,15 +125,15 @@ partial class Module1 {
         // Bit 0 of _Flags decides whether the storage is freed as well as released. DestroyRecord
         // passes 0, so it only releases the contents, and the storage stays with the caller.
         if ((_Flags & 1u) != 0u) {
-            delete((void*)(_Ptr));
+            delete(_Ptr);
         }
         // The pointer is returned even when bit 0 freed it. In that case it must not be
         // dereferenced.
-        void* _Next = (void*)(_Ptr);
+        void* _Next = _Ptr;
         return _Next;
     }
     internal static unsafe double* GetDoubleBase(std.DoubleIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
-        double* _Result = GetDoubleIteratorPointer((std.DoubleIterator*)(_It));
+        double* _Result = GetDoubleIteratorPointer(_It);
         return _Result;
     }
     internal static unsafe std.random_access_iterator_tag* PassThroughRandomAccessTagDouble(std.random_access_iterator_tag* _First1, double** _First2) {
@@ -160,7 +160,7 @@ partial class Module1 {
         uint _Count = (uint)((int)((nint)(_Last) - (nint)(_First)) >> 3);
         double* _Next = (double*)((nint)(_Dest) + _Count * 8u);
         if (_Count > 0u) {
-            memmove_s((void*)(_Dest), (uint)(_Count * 8u), (void*)(_First), (uint)(_Count * 8u));
+            memmove_s(_Dest, _Count * 8u, _First, _Count * 8u);
         }
         return _Next;
     }
@@ -171,22 +171,22 @@ partial class Module1 {
         }
     }
     internal static unsafe int DeleteListItem(CListCtrl* this_, int nItem) {
-        int _Result = SendMessage(this_->m_hWnd, 4104u, (uint)(nItem), (nint)(0));
+        int _Result = SendMessage(this_->m_hWnd, 4104u, (uint)(nItem), 0);
         return _Result;
     }
     internal static unsafe int ApplyListItemFlags(CListCtrl* this_, int nItem, int nFlags) {
         // Only the low 16 bits of nFlags reach the control, because of the ushort cast.
-        int iResult = SendMessage(this_->m_hWnd, 4108u, (uint)(nItem), (nint)(ushort)((int)(nFlags)));
+        int iResult = SendMessage(this_->m_hWnd, 4108u, (uint)(nItem), (ushort)nFlags);
         return iResult;
     }
     internal static unsafe int GetTabCurSel(CTabCtrl* this_) {
-        int _Result = SendMessage(this_->m_hWnd, 4875u, (uint)(0), (nint)(0));
+        int _Result = SendMessage(this_->m_hWnd, 4875u, 0, 0);
         return _Result;
     }
     internal static unsafe long ReadTime64(long* _Time) {
         // With a null _Time the value is only returned. Otherwise the CRT also stores it through
         // the pointer.
-        long _Result = _time64((long*)_Time);
+        long _Result = _time64(_Time);
         return _Result;
     }
     internal static unsafe void HandleTimer(CWnd* this_, uint nIDEvent) {
@@ -213,15 +213,15 @@ partial class Module1 {
         CallDefault(this_);
     }
     internal static unsafe uint GetExtendedListStyle(CListCtrl* this_) {
-        uint _Result = (uint)(SendMessage(this_->m_hWnd, 4151u, (uint)(0), (nint)(0)));
+        uint _Result = (uint)(SendMessage(this_->m_hWnd, 4151u, 0, 0));
         return _Result;
     }
     internal static unsafe uint SetExtendedListStyle(CListCtrl* this_, uint dwNewStyle) {
-        uint _Result = (uint)(SendMessage(this_->m_hWnd, 4150u, (uint)(0), (nint)(int)(dwNewStyle)));
+        uint _Result = (uint)(SendMessage(this_->m_hWnd, 4150u, 0, (int)(dwNewStyle)));
         return _Result;
     }
     internal static unsafe int SetTabCurSel(CTabCtrl* this_, int nItem) {
-        int _Result = SendMessage(this_->m_hWnd, 4876u, (uint)(nItem), (nint)(0));
+        int _Result = SendMessage(this_->m_hWnd, 4876u, (uint)(nItem), 0);
         return _Result;
     }
     internal static unsafe int InsertTabItem(CTabCtrl* this_, int nItem, char* lpszItem) {
@@ -247,7 +247,7 @@ partial class Module1 {
     internal static unsafe CWinApp* AfxGetApp() {
         // Reads the application from the current module state, so the result depends on which
         // module state is active when this is called.
-        CWinApp* _Result = (CWinApp*)(AfxGetModuleState()->m_pCurrentWinApp);
+        CWinApp* _Result = AfxGetModuleState()->m_pCurrentWinApp;
         return _Result;
     }
     internal static unsafe HICON__* LoadAppIcon(CWinApp* this_, uint nIDResource) {
@@ -284,12 +284,12 @@ partial class Module1 {
     internal static unsafe int CellCenterX(_cell* _this) {
         // Computed as half the width added to the left edge, which avoids the overflow left +
         // right could reach. Division truncates toward zero: left 10, right 15 gives 2 + 10 = 12.
-        int _Result = (int)(((_this->right_cell - _this->left_cell) / 2) + _this->left_cell);
+        int _Result = ((_this->right_cell - _this->left_cell) / 2) + _this->left_cell;
         return _Result;
     }
     internal static unsafe int CellCenterY(_cell* _this) {
         // Same form as CellCenterX: top 4, bottom 9 gives 2 + 4 = 6.
-        int _Result = (int)(((_this->bottom_cell - _this->top_cell) / 2) + _this->top_cell);
+        int _Result = ((_this->bottom_cell - _this->top_cell) / 2) + _this->top_cell;
         return _Result;
     }
     /// <summary>
@@ -297,19 +297,19 @@ partial class Module1 {
     /// it. The cell itself is not changed.
     /// </summary>
     internal static unsafe int CellOffsetTop(_cell* _this, int offset) {
-        int _Result = (int)((_this->top_cell - offset));
+        int _Result = _this->top_cell - offset;
         return _Result;
     }
     internal static unsafe int CellOffsetBottom(_cell* _this, int offset) {
-        int _Result = (int)((_this->bottom_cell + offset));
+        int _Result = _this->bottom_cell + offset;
         return _Result;
     }
     internal static unsafe int CellOffsetLeft(_cell* _this, int offset) {
-        int _Result = (int)((_this->left_cell - offset));
+        int _Result = _this->left_cell - offset;
         return _Result;
     }
     internal static unsafe int CellOffsetRight(_cell* _this, int offset) {
-        int _Result = (int)((_this->right_cell + offset));
+        int _Result = _this->right_cell + offset;
         return _Result;
     }
     internal static unsafe _point* InitPoint(_point* _this, double _x, double _y) {
@@ -338,7 +338,7 @@ partial class Module1 {
     internal static unsafe _cell** FillCellsReturnEnd(std.CellVector* _this, _cell** _Ptr, uint _Count, _cell** _Val) {
         // Constructs _Count copies in raw storage, then returns the end of the filled block. For
         // example, 5 pointers from byte 0 end at byte 5 * sizeof(_cell*).
-        UninitializedFillCells(_Ptr, _Count, _Val, (PairAssigner*)(&_this->_Alval));
+        UninitializedFillCells(_Ptr, _Count, _Val, &_this->_Alval);
         _cell** _Result = (_cell**)((nint)(_Ptr) + _Count * (uint)sizeof(_cell*));
         return _Result;
     }
@@ -355,7 +355,7 @@ partial class Module1 {
     internal static unsafe _point** FillPointsReturnEnd(std.PointVector* _this, _point** _Ptr, uint _Count, _point** _Val) {
         // Same as FillCellsReturnEnd for point pointers: the returned end is _Ptr + _Count *
         // sizeof(_point*) bytes.
-        UninitializedFillPoints(_Ptr, _Count, _Val, (RangeAssigner*)(&_this->_Alval));
+        UninitializedFillPoints(_Ptr, _Count, _Val, &_this->_Alval);
         _point** _Result = (_point**)((nint)(_Ptr) + _Count * (uint)sizeof(_point*));
         return _Result;
     }
@@ -373,7 +373,7 @@ partial class Module1 {
         if ((nuint)(_this->_Myptr) >= (nuint)(_Owner->_Mylast)) {
             _invalid_parameter_noinfo();
         }
-        _cell** _Result = (_cell**)(_this->_Myptr);
+        _cell** _Result = _this->_Myptr;
         return _Result;
     }
     internal static unsafe std.CellIterator* IncrementCellIterator(std.CellIterator* _this) {
@@ -408,7 +408,7 @@ partial class Module1 {
         return _Result;
     }
     internal static unsafe std.MutableCellIterator* OffsetCellIteratorRef(std.MutableCellIterator* _this, int _Off) {
-        OffsetCellIterator((std.CellIterator*)_this, (int)(_Off));
+        OffsetCellIterator((std.CellIterator*)_this, _Off);
         std.MutableCellIterator* _Result = _this;
         return _Result;
     }
@@ -428,26 +428,26 @@ partial class Module1 {
         return _Result;
     }
     internal static unsafe _cell** CopyCellsFromIterators(std.CellVector* _this, std.CellIterator _First, std.CellIterator _Last, _cell** _Ptr) {
-        _cell** _Result = UninitializedCopyCellIterators(_First, _Last, (_cell**)(_Ptr), (PairAssigner*)(&_this->_Alval));
+        _cell** _Result = UninitializedCopyCellIterators(_First, _Last, _Ptr, &_this->_Alval);
         return _Result;
     }
     internal static unsafe _point** CopyPointsFromIterators(std.PointVector* _this, std.PointIterator _First, std.PointIterator _Last, _point** _Ptr) {
-        _point** _Result = UninitializedCopyPointIterators(_First, _Last, (_point**)(_Ptr), (RangeAssigner*)(&_this->_Alval));
+        _point** _Result = UninitializedCopyPointIterators(_First, _Last, _Ptr, &_this->_Alval);
         return _Result;
     }
     internal static unsafe _cell** CopyCellsFromRange(std.CellVector* _this, _cell** _First, _cell** _Last, _cell** _Ptr) {
-        _cell** _Result = UninitializedCopyCells((_cell**)(_First), (_cell**)(_Last), (_cell**)(_Ptr), (PairAssigner*)(&_this->_Alval));
+        _cell** _Result = UninitializedCopyCells(_First, _Last, _Ptr, &_this->_Alval);
         return _Result;
     }
     internal static unsafe _point** CopyPointsFromRange(std.PointVector* _this, _point** _First, _point** _Last, _point** _Ptr) {
-        _point** _Result = UninitializedCopyPoints((_point**)(_First), (_point**)(_Last), (_point**)(_Ptr), (RangeAssigner*)(&_this->_Alval));
+        _point** _Result = UninitializedCopyPoints(_First, _Last, _Ptr, &_this->_Alval);
         return _Result;
     }
     internal static unsafe void FillCellsScalar(_cell** _First, uint _Count, _cell** _Val, PairAssigner* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
-        FillCellsN((_cell**)(_First), (uint)(_Count), (_cell**)(_Val));
+        FillCellsN(_First, _Count, _Val);
     }
     internal static unsafe void FillPointsScalar(_point** _First, uint _Count, _point** _Val, RangeAssigner* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
-        FillPointsN((_point**)(_First), (uint)(_Count), (_point**)(_Val));
+        FillPointsN(_First, _Count, _Val);
     }
     internal static unsafe void FillCellRange(_cell** _First, _cell** _Last, _cell** _Val) {
         // Plain assignment of the pointer value. Every slot ends up pointing at the same cell, and
@@ -475,7 +475,7 @@ partial class Module1 {
         // Like the double variant: the checked iterator is unwrapped to its raw pointer without a
         // bounds check.
         std._Different_checked_iterator_base_type_tag _Tag = new std._Different_checked_iterator_base_type_tag();
-        _Base = CellIteratorPointer((std.CellIterator*)_It, _Tag);
+        _Base = CellIteratorPointer(_It, _Tag);
         return _Base;
     }
     internal static unsafe std._Scalar_ptr_iterator_tag MakeScalarIteratorTagCell(std.CellIterator* _First1, _cell*** _First2) {
@@ -488,14 +488,14 @@ partial class Module1 {
         uint _Count = (uint)((int)((nint)(_Last) - (nint)(_First)) >> 2);
         _cell** _Next = (_cell**)((nint)(_Dest) + _Count * 4u);
         if (_Count > 0u) {
-            memmove_s((void*)(_Dest), (uint)(_Count * 4u), (void*)(_First), (uint)(_Count * 4u));
+            memmove_s(_Dest, _Count * 4u, _First, _Count * 4u);
         }
         return _Next;
     }
     internal static unsafe _point** GetPointIteratorPointer(std.PointIterator* _It) {
         _point** _Base;
         std._Different_checked_iterator_base_type_tag _Tag = new std._Different_checked_iterator_base_type_tag();
-        _Base = PointIteratorPointer((std.PointIterator*)_It, _Tag);
+        _Base = PointIteratorPointer(_It, _Tag);
         return _Base;
     }
     internal static unsafe std._Scalar_ptr_iterator_tag MakeScalarIteratorTagPoint(std.PointIterator* _First1, _point*** _First2) {
@@ -506,12 +506,12 @@ partial class Module1 {
         uint _Count = (uint)((int)((nint)(_Last) - (nint)(_First)) >> 2);
         _point** _Next = (_point**)((nint)(_Dest) + _Count * 4u);
         if (_Count > 0u) {
-            memmove_s((void*)(_Dest), (uint)(_Count * 4u), (void*)(_First), (uint)(_Count * 4u));
+            memmove_s(_Dest, _Count * 4u, _First, _Count * 4u);
         }
         return _Next;
     }
     internal static unsafe _cell** CopyCellRangeAlloc(_cell** _First, _cell** _Last, _cell** _Dest, PairAssigner* _Al, std._Undefined_move_tag _Undef, std._Range_checked_iterator_tag _Range) {
-        _cell** _Next = UninitializedCopyCellsRaw((_cell**)_First, (_cell**)_Last, (_cell**)_Dest, (PairAssigner*)_Al);
+        _cell** _Next = UninitializedCopyCellsRaw(_First, _Last, _Dest, _Al);
         return _Next;
     }
     internal static unsafe _cell** CopyCellsBackward(_cell** _First, _cell** _Last, _cell** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
@@ -520,12 +520,12 @@ partial class Module1 {
         int _Count = (int)((nint)(_Last) - (nint)(_First)) >> 2;
         _cell** _Next = (_cell**)((nint)(_Dest) - _Count * 4);
         if (_Count > 0) {
-            memmove_s((void*)(_Next), (uint)(_Count * 4), (void*)(_First), (uint)(_Count * 4));
+            memmove_s(_Next, (uint)(_Count * 4), _First, (uint)(_Count * 4));
         }
         return _Next;
     }
     internal static unsafe _point** CopyPointRangeAlloc(_point** _First, _point** _Last, _point** _Dest, RangeAssigner* _Al, std._Undefined_move_tag _Undef, std._Range_checked_iterator_tag _Range) {
-        _point** _Next = UninitializedCopyPointsRaw((_point**)_First, (_point**)_Last, (_point**)_Dest, (RangeAssigner*)_Al);
+        _point** _Next = UninitializedCopyPointsRaw(_First, _Last, _Dest, _Al);
         return _Next;
     }
     internal static unsafe _point** CopyPointsBackward(_point** _First, _point** _Last, _point** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
@@ -534,16 +534,16 @@ partial class Module1 {
         int _Count = (int)((nint)(_Last) - (nint)(_First)) >> 2;
         _point** _Next = (_point**)((nint)(_Dest) - _Count * 4);
         if (_Count > 0) {
-            memmove_s((void*)(_Next), (uint)(_Count * 4), (void*)(_First), (uint)(_Count * 4));
+            memmove_s(_Next, (uint)(_Count * 4), _First, (uint)(_Count * 4));
         }
         return _Next;
     }
     internal static unsafe _cell** CellIteratorPointer(std.CellIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
-        _cell** _Result = ReadCellIteratorPointer((std.CellIterator*)(_It));
+        _cell** _Result = ReadCellIteratorPointer(_It);
         return _Result;
     }
     internal static unsafe _point** PointIteratorPointer(std.PointIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
-        _point** _Result = ReadPointIteratorPointer((std.PointIterator*)(_It));
+        _point** _Result = ReadPointIteratorPointer(_It);
         return _Result;
     }
     internal static unsafe std.random_access_iterator_tag* PassThroughRandomAccessTagCell(std.random_access_iterator_tag* _First1, _cell*** _First2) {
@@ -557,11 +557,11 @@ partial class Module1 {
         return _Result;
     }
     internal static unsafe _cell** ReadCellIteratorPointer(std.CellIterator* _Ptr) {
-        _cell** _Result = (_cell**)(_Ptr->_Myptr);
+        _cell** _Result = _Ptr->_Myptr;
         return _Result;
     }
     internal static unsafe _point** ReadPointIteratorPointer(std.PointIterator* _Ptr) {
-        _point** _Result = (_point**)(_Ptr->_Myptr);
+        _point** _Result = _Ptr->_Myptr;
         return _Result;
     }
     internal static unsafe void FillCellsCounted(_cell** _First, uint _Count, _cell** _Val, std._Range_checked_iterator_tag __unnamed003) {
@@ -611,7 +611,7 @@ partial class Module1 {
         } else {
             _this_native = null;
         }
-        Gdiplus.Status _Result = SetGraphicsStatus(this_, GdipDrawImageRectI(this_->nativeGraphics, _this_native, (int)(x), (int)(y), (int)(width), (int)(height)));
+        Gdiplus.Status _Result = SetGraphicsStatus(this_, GdipDrawImageRectI(this_->nativeGraphics, _this_native, x, y, width, height));
         return _Result;
     }
     internal static unsafe void SetNativeGraphics(Gdiplus.Graphics* this_, Gdiplus.GpGraphics* graphics) {
@@ -633,15 +633,15 @@ partial class Module1 {
         this_->nativeImage = nativeImage;
     }
     internal static unsafe int LoadPictureFromFile(CPictureCtrl* this_, NativeValue* szFilePath) {
-        int _Result = LoadPictureFile(this_, (NativeValue*)szFilePath);
+        int _Result = LoadPictureFile(this_, szFilePath);
         return _Result;
     }
     internal static unsafe int LoadPictureFromStream(CPictureCtrl* this_, IStream* piStream) {
-        int _Result = LoadPictureCore(this_, (IStream*)piStream);
+        int _Result = LoadPictureCore(this_, piStream);
         return _Result;
     }
     internal static unsafe int LoadPictureFromBytes(CPictureCtrl* this_, byte* pData, uint nSize) {
-        int _Result = LoadPictureCore(this_, (byte*)pData, (uint)nSize);
+        int _Result = LoadPictureCore(this_, pData, nSize);
         return _Result;
     }
     internal static unsafe void InvalidatePicture(CPictureCtrl* this_) {
@@ -711,7 +711,7 @@ partial class Module1 {
         int _pY;
         _pX = (int)(ToPlateColumn((_plate*)(_this), x));
         _pY = (int)(ToPlateRow((_plate*)(_this), y));
-        SetSubPlateCellColor(_this, (int)(_pX), (int)(_pY), (sbyte)color);
+        SetSubPlateCellColor(_this, _pX, _pY, color);
     }
     internal static unsafe void LoadSubPlateImage(_sub_plate* _this, sbyte* imgname) {
         // Same fixed byte offset as SetSubPlateCellColor. The image is loaded into the bitmap that
@@ -721,7 +721,7 @@ partial class Module1 {
     internal static unsafe std.IntMapIterator* LocateMapNode(std.IntMap* _this, std.IntMapIterator* location, int* _Keyval) {
         // The result is written into location, and the same pointer is returned so calls can be
         // chained.
-        FindMapNode(_this, (std.IntMapIterator*)(location), (int*)(_Keyval));
+        FindMapNode(_this, location, _Keyval);
         std.IntMapIterator* _Next = location;
         return _Next;
     }
@@ -745,9 +745,9 @@ partial class Module1 {
         // in each direction so the face appears pushed in.
         if (this_->m_bIsToggled != 0) {
             if (this_->m_bIsPressed != 0) {
-                DrawDib((CCeXDib*)(&this_->m_dibToggledSel), GetSafeHdc(pDC), 1u, 1u);
+                DrawDib(&this_->m_dibToggledSel, GetSafeHdc(pDC), 1u, 1u);
             } else {
-                DrawDib((CCeXDib*)(&this_->m_dibToggledSel), GetSafeHdc(pDC), 0u, 0u);
+                DrawDib(&this_->m_dibToggledSel, GetSafeHdc(pDC), 0u, 0u);
             }
         } else {
             // Untoggled buttons draw the bitmap that sits at a fixed byte offset inside the
@@ -771,7 +771,7 @@ partial class Module1 {
         BaseDataExchange((CWnd*)_this, pDX);
         // Binds control 1099 to the member. DDX_Control attaches the window on the first exchange
         // only, so later exchanges keep the same attachment.
-        DDX_Control((CDataExchange*)pDX, 1099, (CWnd*)(&_this->m_about_QSpec2013));
+        DDX_Control(pDX, 1099, &_this->m_about_QSpec2013);
     }
     internal static unsafe AFX_MSGMAP* GetShowInformationMessageMap(Show_information* _this) {
         AFX_MSGMAP* _Result = GetShowInformationBaseMessageMap();
@@ -784,7 +784,7 @@ partial class Module1 {
     internal static unsafe void ExchangeSPictureData(SPicture* _this, CDataExchange* pDX) {
         BaseDataExchange((CWnd*)_this, pDX);
         // Binds control 1089 to the picture member, in the same way as the information dialog.
-        DDX_Control((CDataExchange*)pDX, 1089, (CWnd*)(&_this->m_pic));
+        DDX_Control(pDX, 1089, (CWnd*)(&_this->m_pic));
     }
     internal static unsafe AFX_MSGMAP* GetSPictureMessageMap(SPicture* _this) {
         AFX_MSGMAP* _Result = GetSPictureBaseMessageMap();
