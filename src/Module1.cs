@@ -704,7 +704,7 @@ partial class Module1 {
         // The bitmap sits at a fixed byte offset inside the sub-plate. LoadSubPlateImage uses the
         // same offset, so the two must change together. x is used as the column and y as the row,
         // in the form ToPlateColumn and ToPlateRow produce.
-        SetBitmapPixel((_bitmap_plus*)((nint)(_this) + 12716), (uint)x, (uint)y, color);
+        SetBitmapPixel(&_this->mask, (uint)x, (uint)y, color);
     }
     internal static unsafe void SetSubPlateColorAt(_sub_plate* _this, float x, float y, sbyte color) {
         int _pX;
@@ -716,7 +716,7 @@ partial class Module1 {
     internal static unsafe void LoadSubPlateImage(_sub_plate* _this, sbyte* imgname) {
         // Same fixed byte offset as SetSubPlateCellColor. The image is loaded into the bitmap that
         // later cell colouring writes into.
-        LoadBitmapFile((_bitmap*)((nint)(_this) + 12716), imgname);
+        LoadBitmapFile(&_this->mask.bitmap, imgname);
     }
     internal static unsafe std.IntMapIterator* LocateMapNode(std.IntMap* _this, std.IntMapIterator* location, int* _Keyval) {
         // The result is written into location, and the same pointer is returned so calls can be
@@ -752,7 +752,7 @@ partial class Module1 {
         } else {
             // Untoggled buttons draw the bitmap that sits at a fixed byte offset inside the
             // button.
-            DrawDib((CCeXDib*)((nint)(this_) + 2096), GetSafeHdc(pDC), 0u, 0u);
+            DrawDib(&this_->m_dibFace, GetSafeHdc(pDC), 0u, 0u);
         }
         // Always returns 0, whatever was drawn.
         uint _Result = 0u;
