@@ -18,33 +18,26 @@ internal partial class Module1
         FillPointsCounted(_First, _Count, _Val, default(std._Range_checked_iterator_tag));
     }
     internal static unsafe _cell** UninitializedCopyCells(_cell** _First, _cell** _Last, _cell** _Dest, PairAssigner* _Al) {
-        _cell** _Next = CopyCellRangeAlloc(_First, _Last, _Dest, _Al, MakeUndefinedMoveTagCell(&_Dest), default(std._Range_checked_iterator_tag));
-        return _Next;
+        return CopyCellRangeAlloc(_First, _Last, _Dest, _Al, MakeUndefinedMoveTagCell(&_Dest), default(std._Range_checked_iterator_tag));
     }
     internal static unsafe _point** UninitializedCopyPoints(_point** _First, _point** _Last, _point** _Dest, RangeAssigner* _Al) {
-        _point** _Next = CopyPointRangeAlloc(_First, _Last, _Dest, _Al, MakeUndefinedMoveTagPoint(&_Dest), default(std._Range_checked_iterator_tag));
-        return _Next;
+        return CopyPointRangeAlloc(_First, _Last, _Dest, _Al, MakeUndefinedMoveTagPoint(&_Dest), default(std._Range_checked_iterator_tag));
     }
     internal static unsafe _cell** UninitializedCopyCellsRaw(_cell** _First, _cell** _Last, _cell** _Dest, PairAssigner* _Al) {
-        _cell** _Next = CopyCellsForward(_First, _Last, _Dest, _Al, default(std._Scalar_ptr_iterator_tag), default(std._Range_checked_iterator_tag));
-        return _Next;
+        return CopyCellsForward(_First, _Last, _Dest, _Al, default(std._Scalar_ptr_iterator_tag), default(std._Range_checked_iterator_tag));
     }
     internal static unsafe _point** UninitializedCopyPointsRaw(_point** _First, _point** _Last, _point** _Dest, RangeAssigner* _Al) {
-        _point** _Next = CopyPointsForward(_First, _Last, _Dest, _Al, default(std._Scalar_ptr_iterator_tag), default(std._Range_checked_iterator_tag));
-        return _Next;
+        return CopyPointsForward(_First, _Last, _Dest, _Al, default(std._Scalar_ptr_iterator_tag), default(std._Range_checked_iterator_tag));
     }
     internal static unsafe _cell** UninitializedCopyCellIterators(std.CellIterator _First, std.CellIterator _Last, _cell** _Dest, PairAssigner* _Al) {
         // The checked iterators are unwrapped to raw pointers, and the raw range is copied.
-        _cell** _Next = UninitializedCopyCells(GetCellIteratorPointer(&_First), GetCellIteratorPointer(&_Last), _Dest, _Al);
-        return _Next;
+        return UninitializedCopyCells(GetCellIteratorPointer(&_First), GetCellIteratorPointer(&_Last), _Dest, _Al);
     }
     internal static unsafe _point** UninitializedCopyPointIterators(std.PointIterator _First, std.PointIterator _Last, _point** _Dest, RangeAssigner* _Al) {
-        _point** _Next = UninitializedCopyPoints(GetPointIteratorPointer(&_First), GetPointIteratorPointer(&_Last), _Dest, _Al);
-        return _Next;
+        return UninitializedCopyPoints(GetPointIteratorPointer(&_First), GetPointIteratorPointer(&_Last), _Dest, _Al);
     }
     internal static unsafe double* UninitializedCopyDoubles(double* _First, double* _Last, double* _Dest, BufferAssigner* _Al) {
-        double* _Next = CopyDoublesForward(_First, _Last, _Dest, _Al, default(std._Scalar_ptr_iterator_tag), default(std._Range_checked_iterator_tag));
-        return _Next;
+        return CopyDoublesForward(_First, _Last, _Dest, _Al, default(std._Scalar_ptr_iterator_tag), default(std._Range_checked_iterator_tag));
     }
     internal static unsafe NativeValue* UninitializedCopyRecords(NativeValue* _First, NativeValue* _Last, NativeValue* _Dest, HashAssigner* _Al) {
         // Each record is constructed in raw storage; the result is one past the last one.

@@ -9,8 +9,7 @@ internal partial class Module1
     static int lastRecord;
 
     internal static unsafe string RecordText(NativeValue* record) {
-        string _Result = recordTexts.GetValueOrDefault(*(int*)record, "");
-        return _Result;
+        return recordTexts.GetValueOrDefault(*(int*)record, "");
     }
 
     internal static unsafe void SetRecordText(NativeValue* record, string text) {

@@ -12,8 +12,7 @@ internal partial class Module1
         return (IStream*)NewHandle(new ReadOnlySpan<byte>(pInit, (int)cbInit).ToArray());
     }
     internal static unsafe byte[] StreamBytes(IStream* stream) {
-        byte[] _Result = (byte[])handles[(int)stream];
-        return _Result;
+        return (byte[])handles[(int)stream];
     }
 
     internal static unsafe void ReleaseStream(IStream* stream) {

@@ -153,12 +153,10 @@ internal partial class Module1
         delete(this_);
     }
     internal static unsafe void* GetSafeHandle(CGdiObject* this_) {
-        void* _Result = this_ != null ? this_->m_hObject : null;
-        return _Result;
+        return this_ != null ? this_->m_hObject : null;
     }
     internal static unsafe HDC__* GetSafeHdc(CDC* this_) {
-        HDC__* _Result = this_ != null ? this_->m_hDC : null;
-        return _Result;
+        return this_ != null ? this_->m_hDC : null;
     }
 
     internal static unsafe void DDX_Control(CDataExchange* pDX, int nIDC, CWnd* rControl) {
@@ -171,8 +169,7 @@ internal partial class Module1
         // CWnd's own exchange has no controls to exchange.
     }
     internal static unsafe int BaseInitDialog(CDialog* this_) {
-        int _Result = 1;
-        return _Result;
+        return 1;
     }
 
     internal static unsafe CRuntimeClass* GetDialogRuntimeClass() {
@@ -183,8 +180,7 @@ internal partial class Module1
         return dialogClass;
     }
     internal static unsafe CRuntimeClass* GetBaseRuntimeClass() {
-        CRuntimeClass* _Result = GetDialogRuntimeClass();
-        return _Result;
+        return GetDialogRuntimeClass();
     }
 
     internal static unsafe AFX_MSGMAP* GetDialogMessageMap() {
@@ -194,20 +190,16 @@ internal partial class Module1
         return dialogMessageMap;
     }
     internal static unsafe AFX_MSGMAP* GetScellBaseMessageMap() {
-        AFX_MSGMAP* _Result = GetDialogMessageMap();
-        return _Result;
+        return GetDialogMessageMap();
     }
     internal static unsafe AFX_MSGMAP* GetShowInformationBaseMessageMap() {
-        AFX_MSGMAP* _Result = GetDialogMessageMap();
-        return _Result;
+        return GetDialogMessageMap();
     }
     internal static unsafe AFX_MSGMAP* GetSPictureBaseMessageMap() {
-        AFX_MSGMAP* _Result = GetDialogMessageMap();
-        return _Result;
+        return GetDialogMessageMap();
     }
     internal static unsafe AFX_MSGMAP* GetTparameterBaseMessageMap() {
-        AFX_MSGMAP* _Result = GetDialogMessageMap();
-        return _Result;
+        return GetDialogMessageMap();
     }
 
     internal static unsafe int InsertTabItem(CTabCtrl* this_, uint nMask, int nItem, char* lpszItem, int nImage, nint lParam) {

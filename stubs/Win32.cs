@@ -80,16 +80,13 @@ internal partial class Module1
         return (void*)(handles.Count - 1);
     }
     internal static unsafe Window Win(HWND__* hWnd) {
-        Window _Result = (Window)handles[(int)hWnd];
-        return _Result;
+        return (Window)handles[(int)hWnd];
     }
     internal static unsafe DeviceContext Dc(HDC__* hDC) {
-        DeviceContext _Result = (DeviceContext)handles[(int)hDC];
-        return _Result;
+        return (DeviceContext)handles[(int)hDC];
     }
     internal static unsafe HDC__* MakeDC() {
-        HDC__* _Result = (HDC__*)NewHandle(new DeviceContext());
-        return _Result;
+        return (HDC__*)NewHandle(new DeviceContext());
     }
 
     /// <summary>
@@ -119,12 +116,10 @@ internal partial class Module1
         return (void*)handle;
     }
     internal static unsafe HMENU__* LoadMenuW(HINSTANCE__* hInstance, char* lpMenuName) {
-        HMENU__* _Result = (HMENU__*)LoadResource("menu", hInstance, lpMenuName);
-        return _Result;
+        return (HMENU__*)LoadResource("menu", hInstance, lpMenuName);
     }
     internal static unsafe HICON__* LoadIconW(HINSTANCE__* hInstance, char* lpIconName) {
-        HICON__* _Result = (HICON__*)LoadResource("icon", hInstance, lpIconName);
-        return _Result;
+        return (HICON__*)LoadResource("icon", hInstance, lpIconName);
     }
 
     internal static unsafe int SendMessage(HWND__* hWnd, uint Msg, uint wParam, nint lParam) {
@@ -200,8 +195,7 @@ internal partial class Module1
         return 1;
     }
     internal static unsafe int IsIconic(HWND__* hWnd) {
-        int _Result = Win(hWnd).Iconic ? 1 : 0;
-        return _Result;
+        return Win(hWnd).Iconic ? 1 : 0;
     }
 
     internal static unsafe HMENU__* GetSystemMenu(HWND__* hWnd, int bRevert) {
