@@ -71,22 +71,7 @@ internal partial class Module1
     internal static unsafe void ClearSignal(_rm_signal* target) {
         *target = default(_rm_signal);
     }
-    internal static unsafe void CopyAssigner(PairAssigner* target, PairAssigner* source) {
-        *target = *source;
-    }
-    internal static unsafe void CopyAssigner(RangeAssigner* target, RangeAssigner* source) {
-        *target = *source;
-    }
-    internal static unsafe void CopyAssigner(ListAssigner* target, ListAssigner* source) {
-        *target = *source;
-    }
-    internal static unsafe void CopyAssigner(TupleAssigner* target, TupleAssigner* source) {
-        *target = *source;
-    }
-    internal static unsafe void CopyAssigner(BufferAssigner* target, BufferAssigner* source) {
-        *target = *source;
-    }
-    internal static unsafe void CopyAssigner(HashAssigner* target, HashAssigner* source) {
+    internal static unsafe void CopyAssigner<T>(T* target, T* source) where T : unmanaged {
         *target = *source;
     }
 }
